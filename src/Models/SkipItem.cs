@@ -1,0 +1,7 @@
+namespace Sanderling.Models
+{
+    public class SkipItem
+    {
+        public string Url { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+using System.Windows.Forms;
+
+namespace Sanderling.Screens {
+    public partial class SearchResultsScreen : UserControl {
+        public SearchResultsScreen() {
+            InitializeComponent();
+        }
+
+    }
+}
