@@ -1,6 +1,5 @@
 using Newtonsoft.Json;
 using Sanderling.Models;
-using Sanderling.Actions;
 using Sanderling.UControls;
 using Sanderling.UControls.Helpers;
 using Sanderling.Objects;
@@ -454,7 +453,7 @@ namespace Sanderling
                         }
 
                         // download the track
-                        syncProcess = new SyncProcess(SyncProcessType.SyncTrack, currentTrack.Url, priority: 60, markAsRecent: true);
+                        syncProcess = new SyncProcess(SyncProcessType.SyncTrack, currentTrack.Url, timeout: 60, autoKill: true);
 
                         // notify about status changes for this track
                         syncProcess.SyncProcessStatusUpdate += (update) =>
@@ -463,7 +462,7 @@ namespace Sanderling
                                     AutoSyncItemProgress(update);
                             };
 
-                        var status = syncProcess.Start(transcode: true);
+                        var status = syncProcess.Start(wait: true);
                         if (status == SyncStatus.Complete)
                         {
                             currentTrack.SourceId = sourceId;

@@ -5,7 +5,7 @@ namespace Sanderling
     public static class Config
     {
         public  static string   CurrentVersion          = "1.0";
-        public  static string   Domain                  = "http://tunes-portal.example/";
+        public  static string   Domain                  = Environment.GetEnvironmentVariable("SANDERLING_DOMAIN") ?? "http://tunes-portal.example/";
         public  static int      InitialSyncCount        = 100;
         public  static bool     LockDB                  = true;
         public  static int      StatUpdateTime          = 600000;
@@ -24,7 +24,7 @@ namespace Sanderling
         public  static string   APIAuthUser             = "API_AUTH_USER";
         public  static string   APIAuthPass             = "API_AUTH_PASSWORD";
         public  static string   LocalStorageConnectionBase
-                                                        = "Data Source='" + DbFile + "'; Version=3;";
+                                                        = "Data Source='" + DbFile + "'; Version=3; Foreign Keys=False;";
         public  static string   LocalStorageConnection  = LocalStorageConnectionBase + " Password='" + APIAuthPass + "';";
 
     }

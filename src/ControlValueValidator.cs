@@ -23,7 +23,7 @@ namespace Sanderling {
 			validationTree = new Dictionary<Control, ValidationType[]>();
 		}
 
-		public void AddControl(Control control, ValidationType[] validations) {
+		public void AddControl(Control control, params ValidationType[] validations) {
 			validationTree.Add(control, validations);
 		}
 

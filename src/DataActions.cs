@@ -36,4 +36,34 @@ namespace Sanderling {
  
     public delegate void ServerSuggestionsLoadedEventHandler();
     public delegate void NewTrackCommitedToLibraryEventHandler(Track track);
+    public delegate void SanderlingClosingEventHandler();
+    public delegate void LoadingCompleteEventHander(IRequiresAsyncInit sender);
+    public delegate void AccountCreationCompleteEventHandler();
+    public delegate void PaypalRequestEventHandler();
+    public delegate void PaypalTransactionCompleteEventHandler();
+    public delegate void SyncCountIsZeroEventHandler();
+    public delegate void SyncCountIsAboveZeroEventHandler();
+    public delegate void BonusSyncsAwardedEventHandler();
+    public delegate void LatestTrackAddedEventHandler(Track track);
+    public delegate void CurrentSyncCountReducedEventHandler();
+    public delegate void QueueItemCompleteEventHandler(Sanderling.UControls.QueueItem item);
+    public delegate void QueueItemRequestForInfoEventHandler(Sanderling.UControls.QueueItem item);
+    public delegate void SyncProcessCompletedEventHandler();
+    public delegate void SyncProcessTimeOutExceededEventHandler();
+    public delegate void SyncProcessStatusUpdateEventHandler(Sanderling.Objects.SyncStatusObject status);
+    public delegate void SyncProcessFileNameAcquiredEventHandler();
+    public delegate void TagAddedEventHandler(string tag);
+    public delegate void TagRemovedEventHandler(string tag);
+    public delegate void AllTagsRemovedEventHandler();
+    public delegate void AutoSyncIsTurnedOffEventHandler();
+    public delegate void AutoSyncUpdateEventHandler(Sanderling.Objects.AutoSyncUpdateObject update);
+    public delegate void AutoSyncItemProgressEventHandler(Sanderling.Objects.SyncStatusObject status);
+    public delegate void AutoSyncPendingEventHandler();
+    public delegate void AutoSyncTimeOutUpdateEventHandler(int secondsLeft);
+    public delegate void AutoSyncErrorEventHandler();
+    public delegate void AutoSyncWidgetSkipRequestEventHandler();
+    public delegate void AutoSyncRestartRequestEventHandler();
+    public delegate void AutoSyncSettingsChangedEventHandler();
+    public delegate void FriendActivatedEventHandler();
+    public delegate void SubscriptionAddedEventHandler();
 }

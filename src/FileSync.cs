@@ -26,8 +26,8 @@ namespace Sanderling {
             var oldDir = withinLibrary(oldTrack.GetArtistDir());
             if(oldFile != newFile) {
                 if(!Directory.Exists(newDir)) Directory.CreateDirectory(newDir);
+                File.Move(oldFile, newFile);
             }
-            File.Move(oldFile, newFile);
             encodeTrackData(newTrack);
             deleteIfEmpty(oldDir);
         }

@@ -7,6 +7,8 @@ namespace Sanderling {
         static void Main() {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            SharingServer.Start();
+            SanderlingUI.SanderlingClosing += SharingServer.Stop;
             Application.Run(new SanderlingUI());
         }
     }

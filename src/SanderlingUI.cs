@@ -47,7 +47,7 @@ namespace Sanderling
             }, 390, 59);
 
             paypalScreen = new PaypalScreen();
-            this.BringForward(this.paypalScreen, height:Height * -1);
+            this.BringForward(this.paypalScreen, top:Height * -1);
 
             SyncCounter.PaypalRequest += paypalRequest;
             OutOfSyncsNoticeForm.PaypalRequest += paypalRequest;
@@ -79,7 +79,7 @@ namespace Sanderling
                                                                                                                StartSyncing
                                                                                                                ();
                 });
-                this.BringForward(this.accountScreen, height:Height * -1);
+                this.BringForward(this.accountScreen, top:Height * -1);
                 this.accountScreen.Transition("Top", 0, 250);
             }
 

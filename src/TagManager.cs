@@ -12,7 +12,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using Sanderling.Api;
+using static Sanderling.Api;
 using Sanderling.UControls;
 
 #endregion

@@ -6,7 +6,7 @@
  */
 #region
 
-using Sanderling.Api;
+using static Sanderling.Api;
 using System.Collections.Generic;
 using System.Linq;
 

@@ -30,7 +30,7 @@ namespace Sanderling.Screens
         {
             this.flashMessageUrlError1.SetTime(4);
             this.trackDetailsScreen = new TrackDetailsScreen();
-            this.BringForward(this.trackDetailsScreen, height:this.Height * -1, left:99);
+            this.BringForward(this.trackDetailsScreen, top:this.Height * -1, left:99);
             HomeScreen.LatestTrackAdded += (trackData) =>
                 {
                     if (!AutoSync.IsProcessingTrack(trackData.Url)) // Check if this track was already added

@@ -124,9 +124,9 @@ namespace Sanderling.Screens
         /// </summary>
         private void addValidations()
         {
-            this.validator.AddControl(this.textBoxTitle, ValidationType.NonEmpty, ValidationType.NoSpecialCharacters);
-            this.validator.AddControl(this.textBoxArtist, ValidationType.NonEmpty, ValidationType.NoSpecialCharacters);
-            this.validator.AddControl(this.textBoxAlbum, ValidationType.NoSpecialCharacters);
+            this.validator.AddControl(this.textBoxTitle, ValidationType.NonEmpty, ValidationType.IllegalChars);
+            this.validator.AddControl(this.textBoxArtist, ValidationType.NonEmpty, ValidationType.IllegalChars);
+            this.validator.AddControl(this.textBoxAlbum, ValidationType.IllegalChars);
             this.validator.AddControl(this.comboBoxYear, ValidationType.OptionalContainsValue);
             this.validator.AddControl(this.panelSelectedTags, ValidationType.ContainsOneOrMoreChildren);
         }

@@ -8,13 +8,14 @@
  * rows and the tags all differ from run to run.
  */
 using Sanderling.Models;
-using SanderlingUI;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 
 namespace Sanderling.Testing
 {
+    using static Sanderling.SanderlingUI;
+
     /// <summary>
     /// Static with no instance state; all it relies on are the two static fields, the shared
     /// generator and the row table, plus LocalStorage calls.

@@ -51,7 +51,7 @@ namespace Sanderling.UControls
             syncProcess.SyncProcessStatusUpdate += statusUpdate;
             syncProcess.SyncProcessFileNameAcquired += fileNameAcquired;
             syncProcess.SyncProcessCompleted += completed;
-            syncProcess.Start();
+            syncProcess.Start(false);
         }
 
         public void QueuedStart()
@@ -59,7 +59,7 @@ namespace Sanderling.UControls
             syncProcess = new SyncProcess(SyncProcessType.GetFileName, TrackData.Url, null, timeout);
             syncProcess.SyncProcessFileNameAcquired += fileNameAcquired;
             syncProcess.SyncProcessTimeOutExceeded += timeoutExceeded;
-            syncProcess.Start();
+            syncProcess.Start(false);
         }
 
         public string GetTempFileName()
