@@ -21,7 +21,7 @@ server=$!
 trap 'kill $server' EXIT
 for i in $(seq 50); do (exec 3<>/dev/tcp/127.0.0.1/$port) 2>/dev/null && break; sleep 0.1; done
 
-export MONO_IOMAP=all SANDERLING_DOMAIN=http://127.0.0.1:$port/ SANDERLING_FACEBOOK_FILE=$repo/stubs/Facebook/facebook.json
+export FONTCONFIG_FILE=$repo/stubs/fonts.conf MONO_IOMAP=all SANDERLING_DOMAIN=http://127.0.0.1:$port/ SANDERLING_FACEBOOK_FILE=$repo/stubs/Facebook/facebook.json
 [ -n "$SANDERLING_HOME" ] && export HOME=$SANDERLING_HOME
 cd "$run"
 if [ -z "$DISPLAY" ]; then xvfb-run -a mono "$exe" "$@"; else mono "$exe" "$@"; fi

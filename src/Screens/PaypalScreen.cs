@@ -19,6 +19,7 @@ namespace Sanderling.Screens
 
         public void ShowPaypal()
         {
+            timerClose.Stop();
             labelMessage.Text = "Waiting for PayPal ..";
             pictureBoxLoader.Visible = true;
             buttonClose.Visible = false;

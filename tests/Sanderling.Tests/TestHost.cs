@@ -1,6 +1,8 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Sanderling;
@@ -10,11 +12,18 @@ using Xunit;
 
 namespace Sanderling.Tests
 {
-    // Shared set-up: a fresh local store under the scratch HOME the test command sets, the UI pump,
-    // and the service stand-in from stubs/server on 127.0.0.1.
+    // Shared set-up: a fresh local store under the scratch HOME the test command sets, the program's
+    // main window started once as Program.Main starts it, and ways to find and press its controls.
+    // tests/run.sh runs everything in the stand-ins' run folder with the service stand-in up.
     public static class TestHost
     {
-        public static readonly string RepoRoot = findRoot();
+        private static SanderlingUI app;
+
+        static TestHost()
+        {
+            // the runner starts in the assembly folder; the program's tools live in the run folder
+            Environment.CurrentDirectory = Environment.GetEnvironmentVariable("RUN_DIR");
+        }
 
         public static void FreshStorage()
         {
@@ -25,7 +34,83 @@ namespace Sanderling.Tests
             Settings.Initialize();
         }
 
-        public static void Pump(Func<bool> until, int milliseconds = 20000)
+        // The main window on a first run (no local user), shown and past its splash screen.
+        public static SanderlingUI App
+        {
+            get
+            {
+                if (app == null)
+                {
+                    if (Directory.Exists(Config.AppData)) Directory.Delete(Config.AppData, true);
+                    app = new SanderlingUI();
+                    app.Show();
+                    Pump(() => Field<object>(app, "splashScreen") == null);
+                }
+                return app;
+            }
+        }
+
+        // The account every job test works under, made through the account screen once.
+        public static void SignedIn()
+        {
+            var screen = Find<Screens.CreateAccountScreen>(App);
+            if (SanderlingUI.CurrentUser != null) return;
+            Type(screen, "textBoxEmail", "tester" + DateTime.Now.Ticks + "@example.org");
+            Type(screen, "textBoxPassword", "secret1");
+            Press(screen, "buttonCreate");
+            Pump(() => SanderlingUI.CurrentUser != null);
+        }
+
+        public static T Screen<T>(string menuTag) where T : Control
+        {
+            SanderlingUI.MainMenuController.AdvanceToScreen(menuTag);
+            return Find<T>(App);
+        }
+
+        public static T Find<T>(Control root) where T : Control
+        {
+            return All<T>(root).FirstOrDefault();
+        }
+
+        public static System.Collections.Generic.IEnumerable<T> All<T>(Control root) where T : Control
+        {
+            foreach (Control c in root.Controls)
+            {
+                if (c is T) yield return (T)c;
+                foreach (var inner in All<T>(c)) yield return inner;
+            }
+        }
+
+        public static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+        }
+
+        public static void Type(Control owner, string field, string text)
+        {
+            Field<Control>(owner, field).Text = text;
+        }
+
+        // Types a value and presses Enter in it, as the tag and search boxes expect.
+        public static void Enter(Control owner, string field, string text)
+        {
+            var control = Field<Control>(owner, field);
+            control.Text = text;
+            typeof(Control).GetMethod("OnKeyUp", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(control, new object[] { new KeyEventArgs(Keys.Return) });
+        }
+
+        public static void Press(Control owner, string field)
+        {
+            var control = Field<Control>(owner, field);
+            if (control is LinkLabel)
+                typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(control, new object[] { new LinkLabelLinkClickedEventArgs(((LinkLabel)control).Links[0]) });
+            else
+                ((Button)control).PerformClick();
+        }
+
+        public static void Pump(Func<bool> until, int milliseconds = 30000)
         {
             var watch = Stopwatch.StartNew();
             while (!until() && watch.ElapsedMilliseconds < milliseconds)
@@ -36,11 +121,10 @@ namespace Sanderling.Tests
             Assert.True(until(), "condition not met in time");
         }
 
-        private static string findRoot()
+        public static void Wait(int milliseconds)
         {
-            var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
-            while (!Directory.Exists(Path.Combine(dir.FullName, "stubs"))) dir = dir.Parent;
-            return dir.FullName;
+            var watch = Stopwatch.StartNew();
+            Pump(() => watch.ElapsedMilliseconds >= milliseconds, milliseconds + 1000);
         }
     }
 }
