@@ -433,6 +433,7 @@ namespace Sanderling
                 {
                     if (currentMode == AutoSyncCurrentMode.ProcessingFriends && !FriendshipOn()) return;
                     if (currentMode == AutoSyncCurrentMode.ProcessingSubscriptions && !IsSubscribing()) return;
+                    if (SanderlingUI.CurrentUser.Syncs == 0 && !SanderlingUI.CurrentUser.Unlimited) return;
 
                     currentTrack = tracks.Pop().ToTrackModel();
 
