@@ -133,7 +133,8 @@ namespace Sanderling.UControls
 
         private void statusUpdate(SyncStatusObject status)
         {
-            ProgressBar.InvokeIfRequired(() =>
+            // marshalled through the item: a hidden child has no handle, and Mono then runs it on this thread
+            this.InvokeIfRequired(() =>
             {
                 this.Remove(message);
                 if (!ProgressBar.Visible)
@@ -159,7 +160,7 @@ namespace Sanderling.UControls
             tempFileName = syncProcess.TempFileName;
             if (TrackData.Title == null)
             {
-                linkLabelAddTrackInfo.InvokeIfRequired(() =>
+                this.InvokeIfRequired(() =>
                 {
                     linkLabelAddTrackInfo.Visible = true;
                     if (Controls.Contains(message)) message.Transition("Left", 200, 250, null);
@@ -201,7 +202,7 @@ namespace Sanderling.UControls
             error = new QueueItemError(TrackData.Url);
             this.BringForward(error);
 
-            buttonCancel.InvokeIfRequired(() =>
+            this.InvokeIfRequired(() =>
             {
                 buttonCancel.Visible = true;   
             });
@@ -220,7 +221,8 @@ namespace Sanderling.UControls
             confirmCancel.buttonCancelNo.Click += (param0, param1) => this.Remove(confirmCancel);
             confirmCancel.buttonCancelYes.Click += (param0, param1) =>
             {
-                if (paused)
+                // a finished download has no process left whose kill would end the item
+                if (paused || currentStatus == SyncStatus.Complete)
                 {
                     syncProcess.CleanUp();
                     notifyComplete();

@@ -10,7 +10,9 @@ while [ $# -gt 0 ]; do
   esac
   shift
 done
-exec > >(exec awk '
+# mawk reads a pipe in blocks unless interactive: the progress lines would all arrive at the end
+awk=awk; command -v mawk >/dev/null && awk="mawk -W interactive"
+exec > >(exec $awk '
   function kib(v) { return sprintf("%.2fKiB", v / 1024) }
   function size(f,   n, u) {
     n = f; sub(/[A-Za-z\/]+$/, "", n); u = substr(f, length(n) + 1)

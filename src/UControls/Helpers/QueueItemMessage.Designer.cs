@@ -33,7 +33,7 @@ namespace Sanderling.UControls.Helpers
             this.Controls.Add(this.labelMessage);
             this.DoubleBuffered = true;
             this.Name = "QueueItemMessage";
-            this.Size = new System.Drawing.Size(503, 41);
+            this.Size = new System.Drawing.Size(475, 41);
             this.ResumeLayout(false);
             this.PerformLayout();
         }
