@@ -384,7 +384,7 @@ namespace Sanderling
         private static string cacheFileName(string cacheKey)
         {
             // http://stackoverflow.com/questions/62771/how-do-check-if-a-given-string-is-a-legal-valid-file-name-under-windows
-            return string.Format("{0}\\{1}.cache", Config.CacheDir, Regex.Replace(cacheKey, "[\\\\/\\:\\*\\?<>\\\"|]", "_"));
+            return Path.Combine(Config.CacheDir, Regex.Replace(cacheKey, "[\\\\/\\:\\*\\?<>\\\"|]", "_") + ".cache");
         }
         #endregion
 

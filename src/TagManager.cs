@@ -157,7 +157,7 @@ namespace Sanderling
                 var tag = Tags.GetMatch(tagBox.Text);
                 if (tag != null)
                 {
-                    if (!this.currentTags.Contains(tag))
+                    if (!this.currentTags.Any(t => t == tag || t.StartsWith(tag + " (")))
                     {
                         addTag(tag);
                         tagBox.Text = String.Empty;

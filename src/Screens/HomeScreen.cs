@@ -109,7 +109,7 @@ namespace Sanderling.Screens {
                 try {
                     Api.UserData data = Api.GetUserData(SanderlingUI.CurrentUser);
                     if (data.Terminate != 0) {
-                        this.beginShutdown();
+                        this.InvokeIfRequired(this.beginShutdown);
                         MessageBox.Show("Your Sanderling Music account has been terminated. You should recieve and email stating the reasons why you have been terminated\n\nShutting down in 10 seconds ..", "You have been Terminated", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     }
                     else if (data.Bonus_Syncs > 0) {

@@ -52,8 +52,8 @@ namespace Sanderling.Screens {
             labelResultMessage.Font = new System.Drawing.Font("Arial", 9.75F, ((System.Drawing.FontStyle)((System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Italic))), System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             labelResultMessage.ForeColor = System.Drawing.Color.MediumOrchid;
             labelResultMessage.Location = new System.Drawing.Point(5, 4);
-            labelResultMessage.MaximumSize = new System.Drawing.Size(650, 13);
-            labelResultMessage.MinimumSize = new System.Drawing.Size(650, 13);
+            labelResultMessage.MaximumSize = new System.Drawing.Size(650, 18);
+            labelResultMessage.MinimumSize = new System.Drawing.Size(650, 18);
             labelResultMessage.Name = "labelResultMessage";
             labelResultMessage.Size = new System.Drawing.Size(650, 13);
             labelResultMessage.TabIndex = 2;

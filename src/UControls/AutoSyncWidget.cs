@@ -15,7 +15,12 @@ namespace Sanderling.UControls
             InitializeComponent();
             AutoSync.AutoSyncIsTurnedOff += () => showStatus("AutoSync is off");
             AutoSync.AutoSyncPending += () => showStatus("Looking for new music ..");
-            AutoSync.AutoSyncTimeOutUpdate += (secondsLeft) => showStatus(string.Format("Next sync in {0:00}:{1:00}", secondsLeft / 60, secondsLeft % 60));
+            // a tick already under way when AutoSync is turned off arrives after "off": drop it
+            AutoSync.AutoSyncTimeOutUpdate += (secondsLeft) => this.InvokeIfRequired(() =>
+            {
+                if (AutoSync.IsSubscribing() || AutoSync.FriendshipOn())
+                    showStatus(string.Format("Next sync in {0:00}:{1:00}", secondsLeft / 60, secondsLeft % 60));
+            });
             AutoSync.AutoSyncUpdate += autoSyncUpdate;
             AutoSync.AutoSyncItemProgress += autoSyncItemProgress;
             AutoSync.AutoSyncError += () => this.InvokeIfRequired(() =>

@@ -116,7 +116,8 @@ ROUTES = {
     "api/tracks/search": search,
     "api/tracks/playlist": playlist,
     "api/tracks/count": lambda f: {"Status": str(len(live()))},
-    "api/tracks/latest": lambda f: [out(t) for t in sorted(live(), key=lambda t: -t["id"])[:20]],
+    # the 20 newest, oldest first: HomeScreen stacks them, so the newest pops (shows) first
+    "api/tracks/latest": lambda f: [out(t) for t in sorted(live(), key=lambda t: t["id"])[-20:]],
     "api/tracks/counts_by_genre": genre_counts,
     "api/tracks/mark_as_dead": mark_dead,
     "api/tracks/flag": flag,

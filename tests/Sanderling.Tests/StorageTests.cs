@@ -7,12 +7,8 @@ using Xunit;
 
 namespace Sanderling.Tests
 {
-    public class StorageTests
+    public class StorageTests : TestHost.ScratchStorage
     {
-        public StorageTests()
-        {
-            TestHost.FreshStorage();
-        }
 
         [Fact]
         public void FreshDbIsEncryptedWithSchemaAndDefaultSettings()

@@ -25,13 +25,29 @@ namespace Sanderling.Tests
             Environment.CurrentDirectory = Environment.GetEnvironmentVariable("RUN_DIR");
         }
 
-        public static void FreshStorage()
+        // A store of its own in a scratch file while it is not disposed, so storage tests leave the
+        // running program's store alone.
+        public class ScratchStorage : IDisposable
         {
-            if (Directory.Exists(Config.AppData)) Directory.Delete(Config.AppData, true);
-            foreach (var dir in new[] { Config.TempDir, Config.DbDir, Config.LogDir, Config.CacheDir })
-                Directory.CreateDirectory(dir);
-            SanderlingUI.LocalStorage = new LocalStorage();
-            Settings.Initialize();
+            private readonly string dbFile = Config.DbFile, connectionBase = Config.LocalStorageConnectionBase, connection = Config.LocalStorageConnection;
+            private readonly LocalStorage storage = SanderlingUI.LocalStorage;
+
+            public ScratchStorage()
+            {
+                Config.DbFile = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db");
+                Config.LocalStorageConnectionBase = connectionBase.Replace(dbFile, Config.DbFile);
+                Config.LocalStorageConnection = connection.Replace(dbFile, Config.DbFile);
+                SanderlingUI.LocalStorage = new LocalStorage();
+            }
+
+            public void Dispose()
+            {
+                File.Delete(Config.DbFile);
+                Config.DbFile = dbFile;
+                Config.LocalStorageConnectionBase = connectionBase;
+                Config.LocalStorageConnection = connection;
+                SanderlingUI.LocalStorage = storage;
+            }
         }
 
         // The main window on a first run (no local user), shown and past its splash screen.
@@ -39,6 +55,9 @@ namespace Sanderling.Tests
         {
             get
             {
+                // background workers then complete on the window's thread, as in the program
+                if (!(SynchronizationContext.Current is WindowsFormsSynchronizationContext))
+                    SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
                 if (app == null)
                 {
                     if (Directory.Exists(Config.AppData)) Directory.Delete(Config.AppData, true);
