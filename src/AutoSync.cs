@@ -140,7 +140,7 @@ namespace Sanderling
         // or starts the timer
         private static void AutoSync_autoSyncWorkDone()
         {
-            if (IsSubscribing() || FriendshipOn())
+            if ((IsSubscribing() || FriendshipOn()) && (SanderlingUI.CurrentUser.Syncs > 0 || SanderlingUI.CurrentUser.Unlimited))
             {
                 newSourcesAvailable = false;
 
