@@ -169,8 +169,7 @@ namespace Sanderling.Tests
         private static void Turn(string checkBox, bool on)
         {
             Field<CheckBox>(Find<SettingsScreen>(App), checkBox).Checked = on;
-            var worker = typeof(AutoSync).GetField("worker", BindingFlags.NonPublic | BindingFlags.Static);
-            if (!on) Pump(() => (worker.GetValue(null) as Thread)?.IsAlive != true);
+            if (!on) Pump(AutoSyncIdle);
         }
 
         private static string Syncing()

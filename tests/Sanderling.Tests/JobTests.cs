@@ -67,7 +67,7 @@ namespace Sanderling.Tests
             Assert.True(track.ServerId > 0);
             Assert.Equal(new[] { Tags.GetID("Rock") }, SanderlingUI.LocalStorage.Where<TrackTag>("trackid = @Id", new { Id = track.Id }).Select(t => t.TagId));
             Assert.True(File.Exists(track.GetDestinationFile()));
-            var tags = Process.Start(new ProcessStartInfo("id3", "-l \"" + track.GetDestinationFile().Replace('\\', '/') + "\"") { UseShellExecute = false, RedirectStandardOutput = true }).StandardOutput.ReadToEnd();
+            var tags = Id3(track);
             Assert.Contains("Harbour Walls", tags);
             Assert.Contains("The Quiet Hours", tags);
             Assert.Contains("Tides", tags);

@@ -53,7 +53,7 @@ namespace Sanderling.Tests
             Assert.Contains("Album  : Dawn", tags);
 
             row().Selected = true;
-            AnswerMessageBox(DialogResult.Yes);
+            OnModal<Form>(box => box.DialogResult = DialogResult.Yes);
             Press(library, "buttonDelete");
             Assert.False(Directory.Exists(saved.GetArtistDir()));
             Assert.Null(SanderlingUI.LocalStorage.FindById<Track>(track.Id));
@@ -114,8 +114,6 @@ namespace Sanderling.Tests
             AutoSync.AutoSyncTimeOutUpdate += waiting;
             AutoSync.AutoSyncIsTurnedOff += stopped;
             // a run still going (from the account's start) would swallow the start below
-            var worker = typeof(AutoSync).GetField("worker", BindingFlags.Static | BindingFlags.NonPublic);
-            Func<bool> idle = () => (worker.GetValue(null) as Thread)?.IsAlive != true;
             try
             {
                 maxsyncs.Value = before.max == 1 ? 2 : 1;
@@ -124,7 +122,7 @@ namespace Sanderling.Tests
 
                 friendship.Checked = false;
                 subscribing.Checked = false;
-                Pump(idle);
+                Pump(AutoSyncIdle);
                 on = off = false;
                 subscribing.Checked = true;
                 Assert.Equal("True", SanderlingUI.LocalStorage.FindById<Setting>("subscribing").Value);
@@ -140,7 +138,7 @@ namespace Sanderling.Tests
                 maxsyncs.Value = before.max;
                 friendship.Checked = before.friends;
                 subscribing.Checked = before.subs;
-                Pump(idle);
+                Pump(AutoSyncIdle);
             }
         }
 
@@ -213,26 +211,6 @@ namespace Sanderling.Tests
             File.Copy(Media("old_road.mp3"), Config.TempDir + "\\fs.mp3", true);
             FileSync.New("fs.mp3", track);
             return track;
-        }
-
-        private static string Id3(Track track)
-        {
-            var id3 = Process.Start(new ProcessStartInfo("id3", "-l \"" + track.GetDestinationFile().Replace('\\', '/') + "\"") { UseShellExecute = false, RedirectStandardOutput = true });
-            return id3.StandardOutput.ReadToEnd();
-        }
-
-        // Answers the next message box: it runs its own modal loop on this thread, where the timer ticks.
-        private static void AnswerMessageBox(DialogResult answer)
-        {
-            var timer = new System.Windows.Forms.Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                var box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
-                if (box == null) return;
-                timer.Dispose();
-                box.DialogResult = answer;
-            };
-            timer.Start();
         }
     }
 }

@@ -24,20 +24,6 @@ namespace Sanderling.Tests
         }
 
         // The notice is modal: a timer started before it opens handles it from inside its loop.
-        private static Timer OnNotice(Action<OutOfSyncsNoticeForm> handle)
-        {
-            var timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                var notice = Application.OpenForms.OfType<OutOfSyncsNoticeForm>().FirstOrDefault();
-                if (notice == null) return;
-                timer.Stop();
-                handle(notice);
-            };
-            timer.Start();
-            return timer;
-        }
-
         [Fact]
         public void J10_LastSyncSpentTurnsListAndSearchOffAndAPaidPurchaseFromTheNoticeAddsSyncsAndTurnsThemOn()
         {
@@ -50,7 +36,7 @@ namespace Sanderling.Tests
             var paypal = Field<PaypalScreen>(App, "paypalScreen");
             var posts = Transactions();
             bool? listOn = null, searchOn = null;
-            var timer = OnNotice(notice =>
+            var timer = OnModal<OutOfSyncsNoticeForm>(notice =>
             {
                 listOn = list.Enabled;
                 searchOn = search.Enabled;
@@ -121,16 +107,15 @@ namespace Sanderling.Tests
             var source = new Source { Id = SanderlingUI.LocalStorage.GetNextSourceId(), Name = "Jazz", SourceType = (int)SourceType.Tag };
             var tracks = SanderlingUI.LocalStorage.Get<Track>().Count();
             Func<string, object> autoSync = name => typeof(AutoSync).GetField(name, BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
-            Func<bool> idle = () => !(autoSync("worker") is System.Threading.Thread worker && worker.IsAlive);
-            var timer = OnNotice(notice => notice.Close());
+            var timer = OnModal<OutOfSyncsNoticeForm>(notice => notice.Close());
             try
             {
                 user.Syncs = 0;
                 subscribing.Value = "True";
                 SanderlingUI.LocalStorage.Add(source);
-                Pump(idle);
+                Pump(AutoSyncIdle);
                 AutoSync.StartSyncing();
-                Pump(idle);
+                Pump(AutoSyncIdle);
 
                 Assert.Equal(tracks, SanderlingUI.LocalStorage.Get<Track>().Count());
                 Assert.False(((System.Timers.Timer)autoSync("timer")).Enabled);

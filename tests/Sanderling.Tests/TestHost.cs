@@ -23,6 +23,9 @@ namespace Sanderling.Tests
         {
             // the runner starts in the assembly folder; the program's tools live in the run folder
             Environment.CurrentDirectory = Environment.GetEnvironmentVariable("RUN_DIR");
+            // tests call the service on the window's thread while workers wait to Invoke onto it: enough
+            // pool threads must be left for the web requests' own I/O
+            ThreadPool.SetMinThreads(32, 32);
         }
 
         // A store of its own in a scratch file while it is not disposed, so storage tests leave the
@@ -138,6 +141,34 @@ namespace Sanderling.Tests
                 Thread.Sleep(10);
             }
             Assert.True(until(), "condition not met in time");
+        }
+
+        // The ID3 fields of a track's file, as Debian's id3 lists them.
+        public static string Id3(Models.Track track)
+        {
+            var id3 = Process.Start(new ProcessStartInfo("id3", "-l \"" + track.GetDestinationFile().Replace('\\', '/') + "\"") { UseShellExecute = false, RedirectStandardOutput = true });
+            return id3.StandardOutput.ReadToEnd();
+        }
+
+        // AutoSync's worker has ended its run.
+        public static bool AutoSyncIdle()
+        {
+            return !(typeof(AutoSync).GetField("worker", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null) is Thread worker && worker.IsAlive);
+        }
+
+        // Hands the next modal form of that type to handle: it runs its own loop on this thread, where the timer ticks.
+        public static System.Windows.Forms.Timer OnModal<T>(Action<T> handle) where T : Form
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                var form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Modal);
+                if (form == null) return;
+                timer.Stop();
+                handle(form);
+            };
+            timer.Start();
+            return timer;
         }
 
         public static void Wait(int milliseconds)
