@@ -33,7 +33,6 @@ namespace Sanderling {
     }
 
     public enum FriendType {
-        Friend,
-        AppUser
+        Friend
     }
 }
