@@ -8,4 +8,4 @@ runner=${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools
 scratch=$(mktemp -d)
 mkdir -p "$scratch/home"
 RUN_DIR=$scratch/run SANDERLING_HOME=$scratch/home "$repo/stubs/run.sh" "$runner" \
-    "$repo/tests/Sanderling.Tests/bin/Debug/net48/Sanderling.Tests.dll" -parallel none -noshadow "$@"
+    "$repo/tests/Sanderling.Tests/bin/Debug/net48/Sanderling.Tests.dll" -parallel none -noshadow -noappdomain "$@"
