@@ -84,7 +84,8 @@ namespace Sanderling
             this.colors = new TagColors();
 
             this.tagBox = tagTextBox;
-            this.tagBox.AutoCompleteMode = AutoCompleteMode.SuggestAppend;
+            // Suggest only: with Append, Mono's combo box swallows the Enter whose KeyUp adds the tag
+            this.tagBox.AutoCompleteMode = AutoCompleteMode.Suggest;
             this.tagBox.AutoCompleteSource = AutoCompleteSource.ListItems;
             this.tagBox.Items.AddRange(Tags.GetAllTags());
             this.tagBox.Sorted = true;

@@ -34,8 +34,6 @@ namespace Sanderling.Screens
             textBoxAlbum.AutoCompleteCustomSource = suggestions(ControlValueGenerator.GetSuggestions("album"));
             comboBoxTags.AutoCompleteCustomSource = ControlValueGenerator.GetSuggestedTags();
             comboBoxTags.AutoCompleteSource = AutoCompleteSource.CustomSource;
-            // Suggest only: with Append, Mono's combo box swallows the Enter whose KeyUp adds the tag
-            comboBoxTags.AutoCompleteMode = AutoCompleteMode.Suggest;
         }
 
         public void SlideDown()

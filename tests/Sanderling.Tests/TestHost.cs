@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -113,13 +114,23 @@ namespace Sanderling.Tests
             Field<Control>(owner, field).Text = text;
         }
 
-        // Types a value and presses Enter in it, as the tag and search boxes expect.
+        // Types a value into the box on the keyboard and, once it is in, presses Enter, as the tag and search
+        // boxes expect. The keys go through Mono's own keyboard queue to the focused box: SendKeys
+        // itself sends to the active window, which Xvfb without a window manager never names.
         public static void Enter(Control owner, string field, string text)
         {
             var control = Field<Control>(owner, field);
-            control.Text = text;
-            typeof(Control).GetMethod("OnKeyUp", BindingFlags.Instance | BindingFlags.NonPublic)
-                .Invoke(control, new object[] { new KeyEventArgs(Keys.Return) });
+            control.Text = string.Empty;
+            control.Focus();
+            var flags = BindingFlags.Static | BindingFlags.NonPublic;
+            var keys = (Queue)typeof(SendKeys).GetField("keys", flags).GetValue(null);
+            foreach (var typed in new[] { text, "{ENTER}" })
+            {
+                typeof(SendKeys).GetMethod("Parse", flags).Invoke(null, new object[] { typed });
+                typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI").GetMethod("SendInput", flags).Invoke(null, new object[] { control.Handle, keys });
+                keys.Clear();
+                Application.DoEvents();
+            }
         }
 
         public static void Press(Control owner, string field)
