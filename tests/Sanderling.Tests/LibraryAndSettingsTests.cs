@@ -6,6 +6,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using Sanderling.Models;
 using Sanderling.Screens;
@@ -158,7 +159,10 @@ namespace Sanderling.Tests
                 try
                 {
                     var service = (SharingService)Activator.GetObject(typeof(SharingService), "http://127.0.0.1:" + SharingServer.Port + "/SharingService");
-                    var shared = service.GetTracks().Single();
+                    // a friend's program calls from elsewhere: the window's thread goes on pumping meanwhile
+                    var call = Task.Run(() => service.GetTracks());
+                    Pump(() => call.IsCompleted);
+                    var shared = call.Result.Single();
                     Assert.Equal(new object[] { 4, "http://127.0.0.1/own", "Mine", "Gil Park" }, new object[] { shared.ServerId, shared.Url, shared.Title, shared.Artist });
                     Assert.Equal(new[] { 3, 7 }, shared.TagIds.OrderBy(t => t));
                 }
