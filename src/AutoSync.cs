@@ -35,6 +35,7 @@ namespace Sanderling
         public static bool              RestartRequired          = false;
         private static System.Timers.Timer timer;
         private static System.Threading.Thread worker;
+        private static readonly object  startLock                = new object();
 
         private static int              tick                     = 0;
         private static int              interval                 = 1000;
@@ -83,7 +84,7 @@ namespace Sanderling
                     // subscribing was turned off
                     if (!IsSubscribing() && !FriendshipOn())
                         StopSyncing();
-                    else if (IsSubscribing() || FriendshipOn())
+                    else if (worker == null || worker.IsAlive == false)
                         StartSyncing();
                     else
                     {
@@ -208,11 +209,15 @@ namespace Sanderling
 
         public static void StartSyncing()
         {
-            if (worker == null || worker.IsAlive == false)
+            lock (startLock)
             {
-                stopTimer();
-                worker = new System.Threading.Thread(new System.Threading.ThreadStart(runAutoSync));
-                worker.Start();
+                if (worker == null || worker.IsAlive == false)
+                {
+                    stopTimer();
+                    worker = new System.Threading.Thread(new System.Threading.ThreadStart(runAutoSync));
+                    worker.IsBackground = true;
+                    worker.Start();
+                }
             }
         }
 
@@ -330,7 +335,7 @@ namespace Sanderling
                 if(AutoSyncError != null)
                     AutoSyncError();
             }
-
+            currentTrack = null;
         }
 
         #region caches

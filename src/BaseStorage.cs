@@ -23,7 +23,7 @@ namespace Sanderling
 
         private string[] placeHolders = new string[] {
             "a", "b", "c", "d", "e", "f", "g", "h", "i", "j", "k", "l", "m", "n", "o", "p", "q", "r", "s", "t", "u",
-            "v", "w", "x", "w", "z"
+            "v", "w", "x", "y", "z"
         };
 
         public virtual IDbConnection GetConn()
@@ -46,6 +46,7 @@ namespace Sanderling
                 catch (Exception ex)
                 {
                     String msg = ex.Message;
+                    throw;
                 }
                 finally
                 {

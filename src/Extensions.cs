@@ -37,7 +37,7 @@ namespace Sanderling {
         }
 
         public static int[] ToTagIds(this string tagIdString) {
-            var ids = tagIdString.Split(',');
+            var ids = tagIdString.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
             var t = new int[ids.Length];
             for(int i = 0; i < ids.Length; i++)
                 t[i] = int.Parse(ids[i]);

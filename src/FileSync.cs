@@ -68,6 +68,7 @@ namespace Sanderling {
                 escapeArgument(track.GetDestinationFile()));
             process.Start();
             process.WaitForExit();
+            process.Dispose();
         }
 
         private static string escapeArgument(string value) {

@@ -1,3 +1,5 @@
+using System.Collections;
+using System.Net;
 using System.Runtime.Remoting;
 using System.Runtime.Remoting.Channels;
 using System.Runtime.Remoting.Channels.Http;
@@ -10,7 +12,8 @@ namespace Sanderling {
         private static bool isRegistered = false;
 
         public static void Start() {
-            channel = new HttpChannel(SharingServer.Port);
+            // bound to this machine alone: nothing from the network reaches the service
+            channel = new HttpChannel(new Hashtable { { "port", SharingServer.Port }, { "bindTo", IPAddress.Loopback.ToString() } }, null, null);
             ChannelServices.RegisterChannel(channel, false);
             RemotingConfiguration.RegisterWellKnownServiceType(typeof(SharingService), 
                 "SharingService", WellKnownObjectMode.SingleCall);

@@ -96,7 +96,7 @@ namespace Sanderling
         /// <summary>
         /// a regex to match youtube-dl temp file name output
         /// </summary>
-        private static string destinationRegex = @"\[download\]\s*Destination:\s*.*\\tmp\\+(?<destination>.+)\....$";
+        private static string destinationRegex = @"\[download\]\s*Destination:\s*.*\\tmp\\+(?<destination>.+)\.[^.]+$";
 
         /// <summary>
         /// static initializer validates youtube-dl
@@ -274,6 +274,10 @@ namespace Sanderling
             {
                 //wait for the process to exit
                 currentProcess.WaitForExit();
+                if (timer != null)
+                {
+                    timer.Stop();
+                }
                 // ExitCode is read inside try because a timeout auto-kill on the timer thread can
                 // null currentProcess during the wait; that makes the read throw, and the case is
                 // reported as Canceled.
@@ -302,6 +306,15 @@ namespace Sanderling
                 currentProcess.EnableRaisingEvents = true;
                 currentProcess.Exited += (param0, param1) =>
                 {
+                    // Kill drops the process before killing it, and its Disposed reports that end.
+                    if (currentProcess == null)
+                    {
+                        return;
+                    }
+                    if (timer != null)
+                    {
+                        timer.Stop();
+                    }
                     // Only a positive exit code triggers CleanUp; an exit code of zero leaves the
                     // MP3 in the temp folder for the caller. This handler runs on a thread-pool
                     // thread, so subscribers that touch controls must marshal to the UI thread.
@@ -339,9 +352,10 @@ namespace Sanderling
             {
                 if (!currentProcess.HasExited)
                 {
-                    currentProcess.Kill();
-                    currentProcess.Dispose();
+                    var process = currentProcess;
                     currentProcess = null;
+                    process.Kill();
+                    process.Dispose();
 
                     if (timer != null)
                     {
@@ -463,9 +477,8 @@ namespace Sanderling
                 return null;
             }
 
-            // The pattern needs a \tmp\ folder and an extension of exactly three characters:
-            // 'name.mp4' gives 'name', while a four-character extension such as '.webm' does not
-            // match, so null is returned.
+            // The pattern needs a \tmp\ folder and drops the last extension: 'name.mp4' gives
+            // 'name', and 'name.webm' gives 'name'.
             var match = SyncProcess.destinationMatch.Match(stdoutData);
             if (match.Success) //this message indicates the download has started, the start output is unneeded
             {

@@ -1,4 +1,5 @@
 using System;
+using System.Text.RegularExpressions;
 
 namespace Sanderling.Models {
     [Serializable]
@@ -19,11 +20,16 @@ namespace Sanderling.Models {
         }
 
         public string GetDestinationFile() {
-            return string.Format("{0}\\{1}.mp3", GetArtistDir(), Title);
+            return string.Format("{0}\\{1}.mp3", GetArtistDir(), fileName(Title));
         }
 
         public string GetArtistDir() {
-            return string.Format("{0}\\{1}", Config.LibraryRoot, Artist);
+            return string.Format("{0}\\{1}", Config.LibraryRoot, fileName(Artist));
+        }
+
+        // a name from the service may hold characters that file names can't, separators among them
+        private static string fileName(string name) {
+            return Regex.Replace(name ?? string.Empty, "[\\\\/\\:\\*\\?<>\\\"|]", "_");
         }
     }
 }

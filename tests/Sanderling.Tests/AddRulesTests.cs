@@ -74,6 +74,12 @@ namespace Sanderling.Tests
             Assert.Equal("00:00", last.Eta);
             sync.CleanUp();
             Assert.False(File.Exists(Config.TempDir + "\\j2_parse.mp3"));
+
+            // a download whose extension is not three letters long still names the temp file
+            var webm = new SyncProcess(SyncProcessType.SyncTrack, Media("j2_webm", ".webm"));
+            Assert.Equal(SyncStatus.Complete, webm.Start());
+            Assert.Equal("j2_webm.mp3", webm.TempFileName);
+            webm.CleanUp();
         }
 
         [Fact]
@@ -115,10 +121,10 @@ namespace Sanderling.Tests
         }
 
         // A media file of its own on the service stand-in, so no other test's temp file or track meets it.
-        private static string Media(string name)
+        private static string Media(string name, string extension = ".mp3")
         {
-            File.Copy("media\\old_road.mp3", "media\\" + name + ".mp3", true);
-            return Config.Domain + "media/" + name + ".mp3";
+            File.Copy("media\\old_road.mp3", "media\\" + name + extension, true);
+            return Config.Domain + "media/" + name + extension;
         }
 
         private static QueueItem Queue(AddTracksScreen add, string name)

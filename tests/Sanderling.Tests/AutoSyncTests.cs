@@ -106,6 +106,8 @@ namespace Sanderling.Tests
                 Turn("checkBoxSubscribing", true);
                 // the stand-in's tracks come newest first: dead, queued, skipped, known, skipMe, keep
                 Pump(() => Syncing() == skipMe);
+                // closing the program mid-download does not wait for the rest of the round
+                Assert.True(((Thread)typeof(AutoSync).GetField("worker", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null)).IsBackground);
                 Wait(100);
                 Press(widget, "buttonSkip");
                 Pump(() => !storage.IsTrackUnique(keep));

@@ -90,10 +90,13 @@ namespace Sanderling.Tests
             Assert.Throws<UnauthorizedAccessException>(() => FileSync.Delete(new Track { Artist = "..", Title = "outside" }));
             Assert.True(File.Exists(outside));
 
+            // separators in a name from the service stay in the file's name, inside the library
             var inside = Place("Fay Ward FS", "Kept");
-            Assert.Throws<UnauthorizedAccessException>(() => FileSync.Update(inside, Named("..\\..", "Kept", "First")));
-            Assert.True(File.Exists(inside.GetDestinationFile()));
-            FileSync.Delete(inside);
+            var renamed = Named("..\\..", "Kept/Both", "First");
+            FileSync.Update(inside, renamed);
+            Assert.Equal(Path.Combine(Config.LibraryRoot, ".._..", "Kept_Both.mp3"), Path.GetFullPath(renamed.GetDestinationFile()));
+            Assert.True(File.Exists(renamed.GetDestinationFile()));
+            FileSync.Delete(renamed);
             File.Delete(outside);
         }
 

@@ -18,10 +18,10 @@ namespace Sanderling.Tests
     // user's syncs back.
     public class SearchAndHomeTests
     {
-        private static Track Seed(string title)
+        private static Track Seed(string title, bool tagged = true)
         {
             var track = new Track { Url = Config.Domain + "media/slow_river.mp3?seed=" + Guid.NewGuid().ToString("N"), Title = title,
-                Artist = "Nina Vale Trio", Album = "Late Set", Year = "2015", TagIds = new[] { Tags.GetID("Zydeco") } };
+                Artist = "Nina Vale Trio", Album = "Late Set", Year = "2015", TagIds = tagged ? new[] { Tags.GetID("Zydeco") } : new int[0] };
             Api.AddTrack(SanderlingUI.CurrentUser, track);
             return track;
         }
@@ -53,14 +53,16 @@ namespace Sanderling.Tests
             Pump(() => box.Items.Contains("Late Set"));
             Call(Field<Label>(search, "titleSelect"), "OnClick", EventArgs.Empty);
 
-            var seeded = Seed("J3 Tide " + DateTime.Now.Ticks);
+            // a title with a separator is saved under a file name that can hold it; a track with no tags is listed too
+            var seeded = Seed("J3 Tide/Ebb " + DateTime.Now.Ticks);
+            Seed(seeded.Title + " untagged", false);
             try
             {
                 Enter(search, "comboBoxSearch", seeded.Title);
-                Pump(() => results.DoneButton.Visible && Find<ResultItem>(results) != null);
-                Assert.Equal("title search returned 1 results for \"" + seeded.Title + "\"", results.labelResultMessage.Text);
+                Pump(() => results.DoneButton.Visible && All<ResultItem>(results).Count() == 2);
+                Assert.Equal("title search returned 2 results for \"" + seeded.Title + "\"", results.labelResultMessage.Text);
 
-                Find<ResultItem>(results).AddButton.PerformClick();
+                All<ResultItem>(results).Single(r => r.TrackData.Url == seeded.Url).AddButton.PerformClick();
                 Pump(() => !SanderlingUI.LocalStorage.IsTrackUnique(seeded.Url) && Find<QueueItem>(search) == null);
                 AssertSaved(seeded);
                 Assert.Equal(syncs - 1, user.Syncs);
