@@ -7,7 +7,7 @@ using System.Windows.Forms;
 namespace Sanderling {
 	public class ControlValueValidator {
 		private Regex illegalChars;
-		private string illegalCharsPattern = @"[\/:""*?<>|]+";
+		private string illegalCharsPattern = @"[\\/:""*?<>|]+";
 
 		private Regex validEmail;
 		private string validEmailPattern = @"^[a-zA-Z0-9.!#$%&'*+/=?^_`{|}~-]+@[a-zA-Z0-9](?:[a-zA-Z0-9-]{0,61}[a-zA-Z0-9])?(?:\.[a-zA-Z0-9](?:[a-zA-Z0-9-]{0,61}[a-zA-Z0-9])?)*$";

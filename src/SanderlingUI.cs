@@ -104,9 +104,9 @@ namespace Sanderling
 
             Settings.Initialize();
             foreach (var l in Loadables) { l.Initialize(); }
+            Directory.GetFiles(Config.TempDir).ToList().ForEach((f) => { File.Delete(f); });
             if (AsyncLoadables.Count == 0)
             {
-                Directory.GetFiles(Config.TempDir).ToList().ForEach((f) => { File.Delete(f); });
                 sanderlingReady = true;
             }
             else

@@ -11,6 +11,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using static Sanderling.Api;
 using Sanderling.UControls;
@@ -120,8 +121,9 @@ namespace Sanderling
 
         public List<int> GetTags()
         {
-            // Each stored text is looked up by exact name, and a text with no entry gives -1.
-            return currentTags.Select(t => Tags.GetID(t)).ToList();
+            // Each stored text is looked up by exact name, less its count, and a text with no entry
+            // gives -1.
+            return currentTags.Select(t => Tags.GetID(tagName(t))).ToList();
         }
 
         public void Clear()
@@ -158,7 +160,7 @@ namespace Sanderling
                 var tag = Tags.GetMatch(tagBox.Text);
                 if (tag != null)
                 {
-                    if (!this.currentTags.Any(t => t == tag || t.StartsWith(tag + " (")))
+                    if (!this.currentTags.Any(t => tagName(t) == tag))
                     {
                         addTag(tag);
                         tagBox.Text = String.Empty;
@@ -186,6 +188,7 @@ namespace Sanderling
 
             // All remaining tags are then removed and placed again so the rows close the gap;
             // seedTags reuses the stored texts without adding counts a second time.
+            tagItem.Dispose();
             tagItem = null;
 
             //redraw the tags
@@ -244,6 +247,12 @@ namespace Sanderling
             }
             this.currentTags.Add(tag);
             addUITag(tag);
+        }
+
+        // with counts set, a stored text carries its count: 'Rock (12)' is the tag 'Rock'
+        private string tagName(string text)
+        {
+            return this.genreCounts != null ? Regex.Replace(text, @" \(\d+\)$", String.Empty) : text;
         }
 
         private void addUITag(string tag)

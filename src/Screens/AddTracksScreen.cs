@@ -99,6 +99,7 @@ namespace Sanderling.Screens
             help = new ContextHelpForm("Help - New Music", "Creating new music",
             "On this screen you can create new music by dragging and dropping music video urls from sites like YouTube or SoundCloud.\n\nIf you can't drag and drop, simply copy and paste the desired url into the text box and click \"sync\".\n\nYou can sync multiple tracks at the same time. To raise or lower the number of simultaneous syncs, change the \"Max simultaneous syncs\" setting on the Settings screen.", 350);
             help.ShowDialog();
+            help.Dispose();
         }
     }
 }

@@ -171,6 +171,12 @@ namespace Sanderling.Screens
                     worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler((object param0, RunWorkerCompletedEventArgs param1) =>
                     {
                         this.pictureBoxLoader.Visible = false;
+                        if (param1.Error != null)
+                        {
+                            this.flashMessageError1.SetMessage("The track could not be saved: " + param1.Error.Message);
+                            this.flashMessageError1.ShowFlashMessage();
+                            return;
+                        }
                         this.SlideOut();
                     });
 

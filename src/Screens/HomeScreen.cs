@@ -149,7 +149,7 @@ namespace Sanderling.Screens {
         }
 
         private void linkLabelUser_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {
-            string url = string.Format("{0}?uid={1}", ((LinkLabel)sender).Tag.ToString(), SanderlingUI.CurrentUser.Id);
+            string url = string.Format("{0}?uid={1}", ((LinkLabel)sender).Tag.ToString(), SanderlingUI.CurrentUser?.Id);
             Process.Start(Config.Domain + url);
         }
 

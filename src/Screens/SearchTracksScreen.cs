@@ -107,14 +107,15 @@ namespace Sanderling.Screens {
             worker.DoWork += (param0, param1) => {
                 searchError = false;
                 try {
+                    string val = null;
                     comboBoxSearch.InvokeIfRequired(() => {
-                        var val = comboBoxSearch.Text;
+                        val = comboBoxSearch.Text;
                         if(searchKey == "genre")
                         {
                             val = Tags.GetID(val).ToString();
                         }
-                        results = Api.Search(searchKey, val); 
                     }); 
+                    results = Api.Search(searchKey, val); 
                 } catch (Exception) { 
                     searchError = true;
                 }
@@ -183,6 +184,7 @@ namespace Sanderling.Screens {
                 "On this screen you can search for and add new music using the Sanderling service. Just select a type of search (e.g \"Title\", \"Artist\", etc) and begin typing to get a list of known references for your search type.\n\nThe search results give you the option of adding new music and optionally viewing the orginal video.\n\nAdd as many new tracks as you would like before moving on to another search. To raise or lower the number of simultaneous syncs, change the \"Max simultaneous syncs\" setting on the Settings screen.",
                 400);
             help.ShowDialog();
+            help.Dispose();
         }
     }
 }

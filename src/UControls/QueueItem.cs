@@ -117,7 +117,11 @@ namespace Sanderling.UControls
                         TrackData.SourceId = 1;
                         DataActions.CommitNewTrack(tempFileName, TrackData, ReducesSyncCount, true);
                     };
-                    worker.RunWorkerCompleted += (sender, e) => notifyComplete();
+                    worker.RunWorkerCompleted += (sender, e) =>
+                    {
+                        if (e.Error != null) showError();
+                        else notifyComplete();
+                    };
                     worker.RunWorkerAsync();
                 });
             }

@@ -31,7 +31,13 @@ namespace Sanderling.UControls
             this.ResumeLayout(false);
 
             queue = new List<QueueItem>();
-            CurrentSyncCountReduced += () => executeNext();
+            CurrentSyncCountReduced += currentSyncCountReduced;
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) CurrentSyncCountReduced -= currentSyncCountReduced;
+            base.Dispose(disposing);
         }
 
         #region general methods
@@ -151,9 +157,16 @@ namespace Sanderling.UControls
         {
             queueItemContainer.Controls.Remove(item);
             removeFromQueue(item);
+            item.QueueItemComplete -= queueItemComplete;
+            item.Dispose();
 
             item = null;
             TrackSyncComplete();
+        }
+
+        private void currentSyncCountReduced()
+        {
+            executeNext();
         }
 
         private static void notifyCompletionOfTrack()

@@ -28,6 +28,7 @@ namespace Sanderling.Tests
             var subscriptions = Screen<MySubscriptionsScreen>("Subscriptions");
             Enter(subscriptions, "comboBoxGenres", "klezmer");
             Enter(subscriptions, "comboBoxGenres", "Klezmer"); // listed already, shown as "Klezmer (0)": ignored
+            Assert.Equal(new[] { tag }, Field<TagManager>(subscriptions, "tagManager").GetTags());
             var source = SanderlingUI.LocalStorage.Where<Source>("name = @Name", new { Name = "Klezmer" }).Single();
             var cache = Path.Combine(Config.CacheDir, "Tag-" + source.Id + ".cache");
             Func<int> synced = () => urls.Count(u => !SanderlingUI.LocalStorage.IsTrackUnique(u));

@@ -53,6 +53,22 @@ namespace Sanderling.Tests
             Assert.Contains("Artist: Ben Hill J5", tags);
             Assert.Contains("Album  : Dawn", tags);
 
+            // with its file gone from the library the rename fails: the screen says so and stays
+            File.Delete(saved.GetDestinationFile());
+            row().Selected = true;
+            Press(library, "buttonEdit");
+            Pump(() => edit.Left == 100);
+            Type(edit, "textBoxTitle", "Lantern Lost");
+            Press(edit, "buttonDone");
+            var flash = Field<UControls.FlashMessageError>(edit, "flashMessageError1");
+            Pump(() => flash.Visible && !Field<PictureBox>(edit, "pictureBoxLoader").Visible);
+            Assert.StartsWith("The track could not be saved", Field<Label>(flash, "labelMessage").Text);
+            Wait(500);
+            Assert.Equal(100, edit.Left);
+            Type(edit, "textBoxTitle", "Lantern Light");
+            Press(edit, "buttonDone");
+            Pump(() => edit.Left == -library.Width);
+
             row().Selected = true;
             OnModal<Form>(box => box.DialogResult = DialogResult.Yes);
             Press(library, "buttonDelete");

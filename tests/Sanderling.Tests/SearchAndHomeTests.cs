@@ -2,6 +2,8 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Windows.Forms;
 using BrightIdeasSoftware;
@@ -74,6 +76,35 @@ namespace Sanderling.Tests
                 user.Syncs = syncs;
                 SanderlingUI.LocalStorage.Update(user);
             }
+        }
+
+        [Fact]
+        public void SearchWaitsForTheServiceOffTheWindowThreadAndSaysWhenItCannotBeReached()
+        {
+            SignedIn();
+            var search = Screen<SearchTracksScreen>("Search");
+            var results = Field<SearchResultsScreen>(search, "resultsScreen");
+            var silent = new TcpListener(IPAddress.Loopback, 0);
+            silent.Start();
+            var domain = Config.Domain;
+            Config.Domain = "http://127.0.0.1:" + ((IPEndPoint)silent.LocalEndpoint).Port + "/";
+            try
+            {
+                Enter(search, "comboBoxSearch", "Harbour");
+                var clock = System.Diagnostics.Stopwatch.StartNew();
+                Wait(1000);   // the window goes on pumping while the service keeps it waiting
+                Assert.InRange(clock.ElapsedMilliseconds, 0, 5000);
+                Assert.False(results.DoneButton.Visible);
+            }
+            finally
+            {
+                Config.Domain = domain;
+                silent.Stop();
+            }
+            Pump(() => results.DoneButton.Visible);
+            Assert.Equal("There was a problem contacting the server", results.labelResultMessage.Text);
+            Press(results, "DoneButton");
+            Pump(() => results.Top == -search.Height);
         }
 
         [Fact]
