@@ -182,13 +182,13 @@ namespace Sanderling
 
             //remove the tag text from the panel
             this.tagPanel.Controls.Remove(tagItem);
+            tagItem.Dispose();
 
             //remvoe the tag text from the list
             this.currentTags.Remove(item);
 
             // All remaining tags are then removed and placed again so the rows close the gap;
             // seedTags reuses the stored texts without adding counts a second time.
-            tagItem.Dispose();
             tagItem = null;
 
             //redraw the tags
