@@ -200,7 +200,7 @@ namespace Sanderling
             //fire the TagRemoved Event
             if (TagRemoved != null)
             {
-                TagRemoved(item);
+                TagRemoved(tagName(item));
             }
         }
 

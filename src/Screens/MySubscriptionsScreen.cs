@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
-using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Sanderling.Models;
 
@@ -40,7 +39,7 @@ namespace Sanderling.Screens
             SanderlingUI.LocalStorage.Add(new Source
             {
                 Id = SanderlingUI.LocalStorage.GetNextSourceId(),
-                Name = genreName(tag),
+                Name = tag,
                 SourceType = (int)SourceType.Tag,
                 Updated = false
             });
@@ -50,13 +49,7 @@ namespace Sanderling.Screens
         private void tagManager_TagRemoved(string tag)
         {
             SanderlingUI.LocalStorage.Execute("delete from sources where name = @Name and sourcetype = @Type",
-                new { Name = genreName(tag), Type = (int)SourceType.Tag });
-        }
-
-        // a shown tag carries its count once counts are set: "Rock (12)" is the genre "Rock"
-        private static string genreName(string tag)
-        {
-            return Regex.Replace(tag, @" \(\d+\)$", string.Empty);
+                new { Name = tag, Type = (int)SourceType.Tag });
         }
     }
 }
