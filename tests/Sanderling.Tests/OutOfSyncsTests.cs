@@ -46,9 +46,13 @@ namespace Sanderling.Tests
             try
             {
                 user.Syncs = 1;
-                var add = list.Items[list.Items.Count - 1].SubItems[0].Bounds;   // the + of the last latest track
-                typeof(Control).GetMethod("OnMouseClick", BindingFlags.Instance | BindingFlags.NonPublic)
-                    .Invoke(list, new object[] { new MouseEventArgs(MouseButtons.Left, 1, add.X + 5, add.Y + 5, 0) });
+                // a track of its own, newest on the service and loaded as the list's timer loads it: a track the list
+                // showed before may since have reached the library through another test's AutoSync
+                var url = SearchAndHomeTests.Seed("J10 Last " + DateTime.Now.Ticks).Url;
+                Call(home, "getLatestTracks");
+                Pump(() => list.Items.Count > 0 && ((Api.Track)((OLVListItem)list.Items[0]).RowObject).Url == url);
+                var add = list.Items[0].SubItems[0].Bounds;
+                Call(list, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, add.X + 5, add.Y + 5, 0));
 
                 Pump(() => user.Syncs == 100 && list.Enabled && search.Enabled);
                 Assert.False(listOn);

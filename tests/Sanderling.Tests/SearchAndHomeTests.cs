@@ -4,7 +4,6 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
-using System.Reflection;
 using System.Windows.Forms;
 using BrightIdeasSoftware;
 using Sanderling.Models;
@@ -20,17 +19,12 @@ namespace Sanderling.Tests
     // user's syncs back.
     public class SearchAndHomeTests
     {
-        private static Track Seed(string title, bool tagged = true)
+        internal static Track Seed(string title, bool tagged = true)
         {
             var track = new Track { Url = Config.Domain + "media/slow_river.mp3?seed=" + Guid.NewGuid().ToString("N"), Title = title,
                 Artist = "Nina Vale Trio", Album = "Late Set", Year = "2015", TagIds = tagged ? new[] { Tags.GetID("Zydeco") } : new int[0] };
             Api.AddTrack(SanderlingUI.CurrentUser, track);
             return track;
-        }
-
-        private static void Call(object owner, string method, params object[] args)
-        {
-            owner.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, args);
         }
 
         private static void AssertSaved(Track expected)

@@ -109,6 +109,11 @@ namespace Sanderling.Tests
             return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
         }
 
+        public static void Call(object owner, string method, params object[] args)
+        {
+            owner.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, args);
+        }
+
         public static void Type(Control owner, string field, string text)
         {
             Field<Control>(owner, field).Text = text;
