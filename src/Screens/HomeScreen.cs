@@ -54,14 +54,12 @@ namespace Sanderling.Screens {
             SyncCounter.SyncCountIsZero += delegate {
                 this.objectListView1.Enabled = false;
             };
-            PaypalScreen.PaypalTransactionComplete = (PaypalTransactionCompleteEventHandler)Delegate.Combine(PaypalScreen.PaypalTransactionComplete, new PaypalTransactionCompleteEventHandler(delegate {
+            PaypalScreen.PaypalTransactionComplete += delegate {
                 this.objectListView1.Enabled = true;
-            }));
-            BonusSyncsAwardedEventHandler bonusSyncsAwarded = BonusSyncsAwarded;
-            BonusSyncsAwardedEventHandler enableList = () => {
+            };
+            BonusSyncsAwarded += () => {
                 this.objectListView1.InvokeIfRequired(() => this.objectListView1.Enabled = true);
             };
-            BonusSyncsAwarded = (BonusSyncsAwardedEventHandler)Delegate.Combine(bonusSyncsAwarded, enableList);
             SanderlingUI.Loadables.Add(this);
             SanderlingUI.PostLoadables.Add(this);
         }
@@ -70,7 +68,7 @@ namespace Sanderling.Screens {
             this.getLatestTracks();
             Timer timer = new Timer();
             timer.Interval = Config.StatUpdateTime;
-            timer.Tick += (param0, param1) => this.getLatestTracks();
+            timer.Tick += (sender, e) => this.getLatestTracks();
             timer.Start();
         }
 
@@ -84,17 +82,17 @@ namespace Sanderling.Screens {
         private void checkVersion() {
             List<Api.AppData> data = null;
             BackgroundWorker worker = new BackgroundWorker();
-            worker.DoWork += (param0, param1) => {
+            worker.DoWork += (sender, e) => {
                 try {
                     data = Api.GetAppData();
                 }
                 catch {
                 }
             };
-            worker.RunWorkerCompleted += delegate (object param0, RunWorkerCompletedEventArgs param1) {
+            worker.RunWorkerCompleted += (sender, e) => {
                 if (data != null) {
-                    string version = data.First<Api.AppData>(d => d.Field == "current_version").Value;
-                    string url = data.First<Api.AppData>(d => d.Field == "version_download").Value;
+                    string version = data.First(d => d.Field == "current_version").Value;
+                    string url = data.First(d => d.Field == "version_download").Value;
                     if (Config.CurrentVersion != version) {
                         new NewVersionNoticeForm(version, url) { StartPosition = FormStartPosition.CenterParent }.ShowDialog();
                     }
@@ -105,7 +103,7 @@ namespace Sanderling.Screens {
 
         private void checkUser() {
             BackgroundWorker worker = new BackgroundWorker();
-            worker.DoWork += delegate (object param0, DoWorkEventArgs param1) {
+            worker.DoWork += (sender, e) => {
                 try {
                     Api.UserData data = Api.GetUserData(SanderlingUI.CurrentUser);
                     if (data.Terminate != 0) {
@@ -113,8 +111,7 @@ namespace Sanderling.Screens {
                         MessageBox.Show("Your Sanderling Music account has been terminated. You should recieve and email stating the reasons why you have been terminated\n\nShutting down in 10 seconds ..", "You have been Terminated", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     }
                     else if (data.Bonus_Syncs > 0) {
-                        User currentUser = SanderlingUI.CurrentUser;
-                        currentUser.Syncs += data.Bonus_Syncs;
+                        SanderlingUI.CurrentUser.Syncs += data.Bonus_Syncs;
                         SanderlingUI.LocalStorage.Update<User>(SanderlingUI.CurrentUser);
                         MessageBox.Show("Congrats, " + data.Bonus_Syncs.ToString() + " bonus syncs have been added to your Sanderling Music account\n\nThank you for using Sanderling", "Bonus Syncs Awarded", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         if (BonusSyncsAwarded != null) {
@@ -131,8 +128,8 @@ namespace Sanderling.Screens {
 
         private void beginShutdown() {
             Timer timer = new Timer();
-            timer.Interval = 0x2710;
-            timer.Tick += delegate (object param0, EventArgs param1) {
+            timer.Interval = 10000;
+            timer.Tick += (sender, e) => {
                 Environment.Exit(1);
             };
             timer.Start();
@@ -155,14 +152,14 @@ namespace Sanderling.Screens {
 
         private void getLatestTracks() {
             BackgroundWorker worker = new BackgroundWorker();
-            worker.DoWork += delegate (object param0, DoWorkEventArgs param1) {
+            worker.DoWork += (sender, e) => {
                 try {
                     this.latestTracks = new Stack<Api.Track>(Api.GetLatestTracks());
                 }
                 catch {
                 }
             };
-            worker.RunWorkerCompleted += delegate (object param0, RunWorkerCompletedEventArgs param1) {
+            worker.RunWorkerCompleted += (sender, e) => {
                 if (this.latestTracks != null) {
                     this.addLatestTracks();
                 }
@@ -195,7 +192,7 @@ namespace Sanderling.Screens {
         }
 
         private void addLatestTracks(int count) {
-            for (int num = 0; num < count; num++) {
+            for (int i = 0; i < count; i++) {
                 while ((this.latestTracks.Count > 0) && !SanderlingUI.LocalStorage.IsTrackUnique(this.latestTracks.Peek().Url)) {
                     this.latestTracks.Pop();
                 }
@@ -278,7 +275,7 @@ namespace Sanderling.Screens {
             this.label4.ForeColor = System.Drawing.SystemColors.ControlDark;
             this.label4.Location = new System.Drawing.Point(411, 271);
             this.label4.Name = "label4";
-            this.label4.Size = new System.Drawing.Size(258, 0x10);
+            this.label4.Size = new System.Drawing.Size(258, 16);
             this.label4.TabIndex = 12;
             this.label4.Text = "Can't find what your looking for in             ?";
             // 
@@ -290,9 +287,9 @@ namespace Sanderling.Screens {
             this.linkLabelSearch.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, 0);
             this.linkLabelSearch.LinkBehavior = System.Windows.Forms.LinkBehavior.NeverUnderline;
             this.linkLabelSearch.LinkColor = System.Drawing.Color.CornflowerBlue;
-            this.linkLabelSearch.Location = new System.Drawing.Point(0x25e, 271);
+            this.linkLabelSearch.Location = new System.Drawing.Point(606, 271);
             this.linkLabelSearch.Name = "linkLabelSearch";
-            this.linkLabelSearch.Size = new System.Drawing.Size(0x33, 0x10);
+            this.linkLabelSearch.Size = new System.Drawing.Size(51, 16);
             this.linkLabelSearch.TabIndex = 12;
             this.linkLabelSearch.TabStop = true;
             this.linkLabelSearch.Text = "Search";
@@ -306,9 +303,9 @@ namespace Sanderling.Screens {
             this.linkLabelAddDirectly.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, 0);
             this.linkLabelAddDirectly.LinkBehavior = System.Windows.Forms.LinkBehavior.NeverUnderline;
             this.linkLabelAddDirectly.LinkColor = System.Drawing.Color.CornflowerBlue;
-            this.linkLabelAddDirectly.Location = new System.Drawing.Point(0x1ac, 0x11f);
+            this.linkLabelAddDirectly.Location = new System.Drawing.Point(428, 287);
             this.linkLabelAddDirectly.Name = "linkLabelAddDirectly";
-            this.linkLabelAddDirectly.Size = new System.Drawing.Size(0x72, 0x10);
+            this.linkLabelAddDirectly.Size = new System.Drawing.Size(114, 16);
             this.linkLabelAddDirectly.TabIndex = 13;
             this.linkLabelAddDirectly.TabStop = true;
             this.linkLabelAddDirectly.Text = "Add music easily";
@@ -320,15 +317,15 @@ namespace Sanderling.Screens {
             this.label1.BackColor = System.Drawing.Color.Transparent;
             this.label1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, 0);
             this.label1.ForeColor = System.Drawing.SystemColors.ControlDark;
-            this.label1.Location = new System.Drawing.Point(0x21b, 0x11f);
+            this.label1.Location = new System.Drawing.Point(539, 287);
             this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(0x6b, 0x10);
+            this.label1.Size = new System.Drawing.Size(107, 16);
             this.label1.TabIndex = 14;
             this.label1.Text = "using these sites";
             // 
             // panel3
             // 
-            this.panel3.BackColor = System.Drawing.Color.FromArgb(0x21, 0x21, 0x21);
+            this.panel3.BackColor = System.Drawing.Color.FromArgb(33, 33, 33);
             this.panel3.Controls.Add(this.linkLabelReport);
             this.panel3.Controls.Add(this.labelVersion);
             this.panel3.Controls.Add(this.linkLabelLeaveFeedback);
@@ -337,7 +334,7 @@ namespace Sanderling.Screens {
             this.panel3.Controls.Add(this.label3);
             this.panel3.Location = new System.Drawing.Point(0, 0);
             this.panel3.Name = "panel3";
-            this.panel3.Size = new System.Drawing.Size(0x161, 0x3d);
+            this.panel3.Size = new System.Drawing.Size(353, 61);
             this.panel3.TabIndex = 4;
             // 
             // linkLabelReport
@@ -347,9 +344,9 @@ namespace Sanderling.Screens {
             this.linkLabelReport.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.linkLabelReport.LinkBehavior = System.Windows.Forms.LinkBehavior.NeverUnderline;
             this.linkLabelReport.LinkColor = System.Drawing.Color.CornflowerBlue;
-            this.linkLabelReport.Location = new System.Drawing.Point(0xe2, 0x23);
+            this.linkLabelReport.Location = new System.Drawing.Point(226, 35);
             this.linkLabelReport.Name = "linkLabelReport";
-            this.linkLabelReport.Size = new System.Drawing.Size(0x6a, 0x10);
+            this.linkLabelReport.Size = new System.Drawing.Size(106, 16);
             this.linkLabelReport.TabIndex = 8;
             this.linkLabelReport.TabStop = true;
             this.linkLabelReport.Tag = "app/report_issue";
@@ -361,7 +358,7 @@ namespace Sanderling.Screens {
             this.labelVersion.AutoSize = true;
             this.labelVersion.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.labelVersion.ForeColor = System.Drawing.Color.White;
-            this.labelVersion.Location = new System.Drawing.Point(0x11b, 15);
+            this.labelVersion.Location = new System.Drawing.Point(283, 15);
             this.labelVersion.Name = "labelVersion";
             this.labelVersion.Size = new System.Drawing.Size(0, 15);
             this.labelVersion.TabIndex = 7;
@@ -373,9 +370,9 @@ namespace Sanderling.Screens {
             this.linkLabelLeaveFeedback.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.linkLabelLeaveFeedback.LinkBehavior = System.Windows.Forms.LinkBehavior.NeverUnderline;
             this.linkLabelLeaveFeedback.LinkColor = System.Drawing.Color.CornflowerBlue;
-            this.linkLabelLeaveFeedback.Location = new System.Drawing.Point(0x6d, 0x23);
+            this.linkLabelLeaveFeedback.Location = new System.Drawing.Point(109, 35);
             this.linkLabelLeaveFeedback.Name = "linkLabelLeaveFeedback";
-            this.linkLabelLeaveFeedback.Size = new System.Drawing.Size(0x71, 0x10);
+            this.linkLabelLeaveFeedback.Size = new System.Drawing.Size(113, 16);
             this.linkLabelLeaveFeedback.TabIndex = 6;
             this.linkLabelLeaveFeedback.TabStop = true;
             this.linkLabelLeaveFeedback.Tag = "app/leave_feedback";
@@ -389,9 +386,9 @@ namespace Sanderling.Screens {
             this.linkLabelHomePage.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.linkLabelHomePage.LinkBehavior = System.Windows.Forms.LinkBehavior.NeverUnderline;
             this.linkLabelHomePage.LinkColor = System.Drawing.Color.CornflowerBlue;
-            this.linkLabelHomePage.Location = new System.Drawing.Point(0x16, 0x23);
+            this.linkLabelHomePage.Location = new System.Drawing.Point(22, 35);
             this.linkLabelHomePage.Name = "linkLabelHomePage";
-            this.linkLabelHomePage.Size = new System.Drawing.Size(0x2d, 0x10);
+            this.linkLabelHomePage.Size = new System.Drawing.Size(45, 16);
             this.linkLabelHomePage.TabIndex = 5;
             this.linkLabelHomePage.TabStop = true;
             this.linkLabelHomePage.Tag = " ";
@@ -405,9 +402,9 @@ namespace Sanderling.Screens {
             this.linkLabelFaq.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.linkLabelFaq.LinkBehavior = System.Windows.Forms.LinkBehavior.NeverUnderline;
             this.linkLabelFaq.LinkColor = System.Drawing.Color.CornflowerBlue;
-            this.linkLabelFaq.Location = new System.Drawing.Point(0x47, 0x23);
+            this.linkLabelFaq.Location = new System.Drawing.Point(71, 35);
             this.linkLabelFaq.Name = "linkLabelFaq";
-            this.linkLabelFaq.Size = new System.Drawing.Size(0x22, 0x10);
+            this.linkLabelFaq.Size = new System.Drawing.Size(34, 16);
             this.linkLabelFaq.TabIndex = 4;
             this.linkLabelFaq.TabStop = true;
             this.linkLabelFaq.Tag = "site/FAQ";
@@ -422,7 +419,7 @@ namespace Sanderling.Screens {
             this.label3.ForeColor = System.Drawing.Color.White;
             this.label3.Location = new System.Drawing.Point(3, 4);
             this.label3.Name = "label3";
-            this.label3.Size = new System.Drawing.Size(280, 0x1d);
+            this.label3.Size = new System.Drawing.Size(280, 29);
             this.label3.TabIndex = 2;
             this.label3.Text = "Welcome to Sanderling";
             // 
@@ -437,10 +434,10 @@ namespace Sanderling.Screens {
             this.objectListView1.Cursor = System.Windows.Forms.Cursors.Default;
             this.objectListView1.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.objectListView1.ForeColor = System.Drawing.Color.Black;
-            this.objectListView1.Location = new System.Drawing.Point(0, 0xbc);
+            this.objectListView1.Location = new System.Drawing.Point(0, 188);
             this.objectListView1.Name = "objectListView1";
             this.objectListView1.ShowGroups = false;
-            this.objectListView1.Size = new System.Drawing.Size(350, 0xae);
+            this.objectListView1.Size = new System.Drawing.Size(350, 174);
             this.objectListView1.SmallImageList = this.imageList1;
             this.objectListView1.TabIndex = 11;
             this.objectListView1.UseCompatibleStateImageBehavior = false;
@@ -452,10 +449,10 @@ namespace Sanderling.Screens {
             // 
             this.olvColAdd.CellPadding = new System.Nullable<Rectangle>(new System.Drawing.Rectangle(0, 0, 0, 0));
             this.olvColAdd.Hideable = false;
-            this.olvColAdd.MaximumWidth = 0x16;
-            this.olvColAdd.MinimumWidth = 0x16;
+            this.olvColAdd.MaximumWidth = 22;
+            this.olvColAdd.MinimumWidth = 22;
             this.olvColAdd.Text = "";
-            this.olvColAdd.Width = 0x16;
+            this.olvColAdd.Width = 22;
             // 
             // olvColTitle
             // 
@@ -484,30 +481,30 @@ namespace Sanderling.Screens {
             this.panel2.Controls.Add(this.panel3);
             this.panel2.Location = new System.Drawing.Point(12, 12);
             this.panel2.Name = "panel2";
-            this.panel2.Size = new System.Drawing.Size(0x161, 0x17b);
+            this.panel2.Size = new System.Drawing.Size(353, 379);
             this.panel2.TabIndex = 4;
             // 
             // syncCounter1
             // 
-            this.syncCounter1.Location = new System.Drawing.Point(0, 0x3b);
+            this.syncCounter1.Location = new System.Drawing.Point(0, 59);
             this.syncCounter1.Name = "syncCounter1";
-            this.syncCounter1.Size = new System.Drawing.Size(0x161, 0x49);
+            this.syncCounter1.Size = new System.Drawing.Size(353, 73);
             this.syncCounter1.TabIndex = 12;
             // 
             // statistics1
             // 
             this.statistics1.BackColor = System.Drawing.Color.LightGray;
-            this.statistics1.Location = new System.Drawing.Point(0, 0x86);
+            this.statistics1.Location = new System.Drawing.Point(0, 134);
             this.statistics1.Name = "statistics1";
-            this.statistics1.Size = new System.Drawing.Size(0x161, 0x34);
+            this.statistics1.Size = new System.Drawing.Size(353, 52);
             this.statistics1.TabIndex = 10;
             // 
             // autoSyncWidget1
             // 
-            this.autoSyncWidget1.BackColor = System.Drawing.Color.FromArgb(0x21, 0x21, 0x21);
-            this.autoSyncWidget1.Location = new System.Drawing.Point(0x17f, 12);
+            this.autoSyncWidget1.BackColor = System.Drawing.Color.FromArgb(33, 33, 33);
+            this.autoSyncWidget1.Location = new System.Drawing.Point(383, 12);
             this.autoSyncWidget1.Name = "autoSyncWidget1";
-            this.autoSyncWidget1.Size = new System.Drawing.Size(0x138, 250);
+            this.autoSyncWidget1.Size = new System.Drawing.Size(312, 250);
             this.autoSyncWidget1.TabIndex = 11;
             // 
             // HomeScreen
@@ -524,7 +521,7 @@ namespace Sanderling.Screens {
             this.Controls.Add(this.buttonYoutube);
             this.DoubleBuffered = true;
             this.Name = "HomeScreen";
-            this.Size = new System.Drawing.Size(0x2c5, 0x187);
+            this.Size = new System.Drawing.Size(709, 391);
             this.panel3.ResumeLayout(false);
             this.panel3.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.objectListView1)).EndInit();

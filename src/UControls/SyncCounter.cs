@@ -17,8 +17,8 @@ namespace Sanderling.UControls
         {
             InitializeComponent();
             DataActions.NewTrackCommitedToLibrary += (track) => refreshCount();
-            HomeScreen.BonusSyncsAwarded = (BonusSyncsAwardedEventHandler)Delegate.Combine(HomeScreen.BonusSyncsAwarded, new BonusSyncsAwardedEventHandler(refreshCount));
-            PaypalScreen.PaypalTransactionComplete = (PaypalTransactionCompleteEventHandler)Delegate.Combine(PaypalScreen.PaypalTransactionComplete, new PaypalTransactionCompleteEventHandler(refreshCount));
+            HomeScreen.BonusSyncsAwarded += refreshCount;
+            PaypalScreen.PaypalTransactionComplete += refreshCount;
             CreateAccountScreen.AccountCreationComplete += refreshCount;
             SanderlingUI.PostLoadables.Add(this);
         }
