@@ -207,7 +207,7 @@ namespace Sanderling
                 // first five ticks raise ticks from 0 to 5 and the sixth fires the timeout, so it
                 // triggers roughly timeout + 1 seconds after Start. Once hasProgress is true the
                 // test never passes, and ticks keeps counting while the timer runs.
-                timer.Elapsed += ((param0, param1) =>
+                timer.Elapsed += ((sender, e) =>
                 {
                     //fail the process if there is no progress at the timeout
                     if (ticks == timeout && !hasProgress)
@@ -304,7 +304,7 @@ namespace Sanderling
             {
                 // Exited is raised only when EnableRaisingEvents is set.
                 currentProcess.EnableRaisingEvents = true;
-                currentProcess.Exited += (param0, param1) =>
+                currentProcess.Exited += (sender, e) =>
                 {
                     // Kill drops the process before killing it, and its Disposed reports that end.
                     if (currentProcess == null)
@@ -329,7 +329,7 @@ namespace Sanderling
                 };
                 // Kill disposes the process, and Dispose raises Disposed, so a killed process also
                 // raises SyncProcessCompleted.
-                currentProcess.Disposed += (param0, param1) =>
+                currentProcess.Disposed += (sender, e) =>
                 {
                     if (SyncProcessCompleted != null)
                     {

@@ -92,7 +92,6 @@ namespace Sanderling.Screens
         {
             this.textBoxTitle.Clear();
             this.textBoxArtist.Clear();
-            this.textBoxArtist.Clear();
             this.textBoxAlbum.Clear();
             this.comboBoxYear.Text = string.Empty;
             this.tagManager.Clear();
@@ -154,7 +153,7 @@ namespace Sanderling.Screens
                     this.currentData.TagIds = this.tagManager.GetTags().ToArray();
 
                     BackgroundWorker worker = new BackgroundWorker();
-                    worker.DoWork += new DoWorkEventHandler((object param0, DoWorkEventArgs param1) =>
+                    worker.DoWork += (s, args) =>
                     {
                         // Update local DB field of track
                         SanderlingUI.LocalStorage.Update<Track>(currentData);
@@ -167,18 +166,18 @@ namespace Sanderling.Screens
                             Album = this.initialAlbum,
                             Year = this.initialYear
                         }, this.currentData);
-                    });
-                    worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler((object param0, RunWorkerCompletedEventArgs param1) =>
+                    };
+                    worker.RunWorkerCompleted += (s, args) =>
                     {
                         this.pictureBoxLoader.Visible = false;
-                        if (param1.Error != null)
+                        if (args.Error != null)
                         {
-                            this.flashMessageError1.SetMessage("The track could not be saved: " + param1.Error.Message);
+                            this.flashMessageError1.SetMessage("The track could not be saved: " + args.Error.Message);
                             this.flashMessageError1.ShowFlashMessage();
                             return;
                         }
                         this.SlideOut();
-                    });
+                    };
 
                     worker.RunWorkerAsync();
                 }
@@ -253,7 +252,7 @@ namespace Sanderling.Screens
                 this.pictureBoxLoader.Visible = true;
 
                 BackgroundWorker worker = new BackgroundWorker();
-                worker.DoWork += new DoWorkEventHandler((object param0, DoWorkEventArgs param1) =>
+                worker.DoWork += (s, args) =>
                 {
                     try
                     {
@@ -262,12 +261,12 @@ namespace Sanderling.Screens
                     catch
                     {
                     }
-                });
-                worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler((object param0, RunWorkerCompletedEventArgs param1) =>
+                };
+                worker.RunWorkerCompleted += (s, args) =>
                 {
                     this.pictureBoxLoader.Visible = false;
                     this.buttonFlag.Enabled = false;
-                });
+                };
 
                 worker.RunWorkerAsync();
             }

@@ -104,7 +104,7 @@ namespace Sanderling.Screens {
 
         private void loadResults(object t, Transition.Args targs) {
             BackgroundWorker worker = new BackgroundWorker();
-            worker.DoWork += (param0, param1) => {
+            worker.DoWork += (sender, e) => {
                 searchError = false;
                 try {
                     string val = null;
@@ -120,7 +120,7 @@ namespace Sanderling.Screens {
                     searchError = true;
                 }
             };
-            worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler((param0, param1) => {
+            worker.RunWorkerCompleted += (sender, e) => {
                 resultsScreen.pictureBoxLoader.Visible = false;
                 resultsScreen.DoneButton.Visible = true;
 
@@ -141,7 +141,7 @@ namespace Sanderling.Screens {
                         table.Controls.Add(ri);
                     });
                 }
-            });
+            };
 
             worker.RunWorkerAsync();
             Application.DoEvents();

@@ -222,8 +222,8 @@ namespace Sanderling.UControls
         private void showCancelMessage(string message)
         {
             confirmCancel = new QueueItemConfirmCancel(message);
-            confirmCancel.buttonCancelNo.Click += (param0, param1) => this.Remove(confirmCancel);
-            confirmCancel.buttonCancelYes.Click += (param0, param1) =>
+            confirmCancel.buttonCancelNo.Click += (sender, e) => this.Remove(confirmCancel);
+            confirmCancel.buttonCancelYes.Click += (sender, e) =>
             {
                 // a finished download has no process left whose kill would end the item
                 if (paused || currentStatus == SyncStatus.Complete)
