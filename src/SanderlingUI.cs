@@ -60,24 +60,9 @@ namespace Sanderling
             {
                 this.accountScreen = new CreateAccountScreen();
                 CreateAccountScreen.AccountCreationComplete += new AccountCreationCompleteEventHandler(delegate {
-                                                                                                               CurrentUser =
-                                                                                                           LocalStorage.
-                                                                                                               Get
-                                                                                                               <User>().First
-                                                                                                               ();
-                                                                                                           this
-                                                                                                               .accountScreen.
-                                                                                                               Transition(
-                                                                                                               "Top",
-                                                                                                               Height * -1,
-                                                                                                               250,
-                                                                                                               (s, args) =>
-                                                                                                               accountScreen
-                                                                                                                   =
-                                                                                                               null);
-                                                                                                           AutoSync.
-                                                                                                               StartSyncing
-                                                                                                               ();
+                    CurrentUser = LocalStorage.Get<User>().First();
+                    this.accountScreen.Transition("Top", Height * -1, 250, (s, args) => accountScreen = null);
+                    AutoSync.StartSyncing();
                 });
                 this.BringForward(this.accountScreen, top:Height * -1);
                 this.accountScreen.Transition("Top", 0, 250);
