@@ -39,14 +39,9 @@ namespace Sanderling
                 {
                     using (IDbTransaction trans = conn.BeginTransaction())
                     {
-                        conn.Execute(sql, (object) p);
+                        conn.Execute(sql, p);
                         trans.Commit();
                     }
-                }
-                catch (Exception ex)
-                {
-                    String msg = ex.Message;
-                    throw;
                 }
                 finally
                 {
@@ -85,7 +80,7 @@ namespace Sanderling
                 {
                     objs.ForEach(delegate(T o) {
                         SQLReadyObject sro = getInsertObj(o);
-                        conn.Execute(sro.Sql, (object)sro.Params);
+                        conn.Execute(sro.Sql, sro.Params);
                     });
                     trans.Commit();
                 }
@@ -107,7 +102,7 @@ namespace Sanderling
         {
             if (!isSupported(obj))
                 return false;
-            if ((object)FindById<T>(((IIDentifiable)obj).GetId()) != null)
+            if (FindById<T>(((IIDentifiable)obj).GetId()) != null)
             {
                 SQLReadyObject sro = getUpdateObj(obj);
                 Execute(sro.Sql, sro.Params);
@@ -120,7 +115,7 @@ namespace Sanderling
         {
             if (!isSupported(obj))
                 return false;
-            if ((object)FindById<T>(((IIDentifiable)obj).GetId()) != null)
+            if (FindById<T>(((IIDentifiable)obj).GetId()) != null)
             {
                 this.Execute(String.Format("delete from {0} where Id = @Id", getTableName<T>()), new { Id = ((IIDentifiable)obj).GetId() });
                 return true;
