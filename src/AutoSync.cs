@@ -254,7 +254,7 @@ namespace Sanderling
 
         private static void runAutoSync()
         {
-            System.Collections.Generic.Stack<Api.Track> tracks = null;
+            Stack<Api.Track> tracks = null;
 
             try
             {
@@ -427,7 +427,7 @@ namespace Sanderling
                 });
         }
 
-        private static void syncTracks(int maxAddtions, System.Collections.Generic.Stack<Api.Track> tracks, int sourceId, SourceType sourceType, string displayName)
+        private static void syncTracks(int maxAdditions, Stack<Api.Track> tracks, int sourceId, SourceType sourceType, string displayName)
         {
             var additions = 0;
             if (tracks.Count == 0) return;
@@ -493,7 +493,7 @@ namespace Sanderling
                 {
                     throw ex;
                 }
-            } while (tracks.Count > 0 && additions < maxAddtions);
+            } while (tracks.Count > 0 && additions < maxAdditions);
 
             var cacheKey = getCacheKey(sourceType, sourceId.ToString());
 

@@ -44,12 +44,12 @@ namespace Sanderling {
         }
  
         public static string[] GetArtistAlbums(string artist) {
-            var currentlyKnownArtists = SanderlingUI.LocalStorage.Get<Track>()
+            var artistAlbums = SanderlingUI.LocalStorage.Get<Track>()
                 .Where(t => t.Artist.ToLower() == artist.ToLower())
                 .Select(t => t.Album)
                 .Distinct()
                 .ToArray();
-            return currentlyKnownArtists;
+            return artistAlbums;
         }
  
         public static string[] GetSuggestions(string key) {
@@ -72,10 +72,8 @@ namespace Sanderling {
             var year = DateTime.Now.Year;
             var availableYears = new System.Collections.Generic.List<string>();
             availableYears.Add(year.ToString());
-            var count = 0;
             while(year <= DateTime.Now.Year && year > 1900) {
                 availableYears.Add((--year).ToString());
-                count++;
             }
             ControlValueGenerator.availableYears = availableYears.ToArray();
         }

@@ -41,7 +41,7 @@ namespace Sanderling
 
         public static string[] GetAllTags()
         {
-            return tags.Values.ToArray<string>();
+            return tags.Values.ToArray();
         }
 
         public static int GetID(string tag)

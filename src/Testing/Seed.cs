@@ -55,7 +55,7 @@ namespace Sanderling.Testing
             List<int> indices = new List<int>();
             // Holds the built tracks until every chosen row has parsed, so an exception part way
             // through stores none of them.
-            List<Track> tts = new List<Track>();
+            List<Track> newTracks = new List<Track>();
 
             // Each pass draws indices from 0 to Length - 1 and redraws while the index is already
             // taken. Later passes redraw more often: with 99 of 100 rows used, only 1 draw in 100
@@ -67,19 +67,19 @@ namespace Sanderling.Testing
                 while (indices.Contains(index = random.Next(0, tracks.Length))) {};
 
                 // parse each "track"
-                string[] tmp = tracks[index].Split('|');
+                string[] fields = tracks[index].Split('|');
 
                 // add the track to a temporary tracks collection
-                tts.Add(new Track
+                newTracks.Add(new Track
                 {
                     Id = LocalStorage.GetNextTrackId(),
                     ServerId = -1,
                     SourceId = 1,
-                    Url = tmp[0].Trim(),
-                    Title = tmp[1].Trim(),
-                    Artist = tmp[2].Trim(),
-                    Album = tmp[3].Trim(),
-                    Year = tmp[5].Trim(),
+                    Url = fields[0].Trim(),
+                    Title = fields[1].Trim(),
+                    Artist = fields[2].Trim(),
+                    Album = fields[3].Trim(),
+                    Year = fields[5].Trim(),
                     TagIds = getTagIds()
                 });
 
@@ -92,7 +92,7 @@ namespace Sanderling.Testing
             }
 
             // loop through temporary tracks and save to storage
-            foreach (Track track in tts)
+            foreach (Track track in newTracks)
             {
                 // Tracks are stored in random draw order, not table order. Their Id values were
                 // all requested from LocalStorage during the build loop, before the first of these
