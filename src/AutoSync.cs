@@ -388,8 +388,7 @@ namespace Sanderling
 
         private static string cacheFileName(string cacheKey)
         {
-            // http://stackoverflow.com/questions/62771/how-do-check-if-a-given-string-is-a-legal-valid-file-name-under-windows
-            return Path.Combine(Config.CacheDir, Regex.Replace(cacheKey, "[\\\\/\\:\\*\\?<>\\\"|]", "_") + ".cache");
+            return Path.Combine(Config.CacheDir, cacheKey.ToFileName() + ".cache");
         }
         #endregion
 

@@ -1,5 +1,6 @@
 using Sanderling.Models;
 using System;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Transitions;
 
@@ -43,6 +44,12 @@ namespace Sanderling {
                 t[i] = int.Parse(ids[i]);
 
             return t;
+        }
+
+        // characters that file names can't hold, separators among them, become "_"
+        public static string ToFileName(this string name) {
+            // http://stackoverflow.com/questions/62771/how-do-check-if-a-given-string-is-a-legal-valid-file-name-under-windows
+            return Regex.Replace(name ?? string.Empty, "[\\\\/\\:\\*\\?<>\\\"|]", "_");
         }
 
         public static Track ToTrackModel(this Api.Track track) {

@@ -1,5 +1,4 @@
 using System;
-using System.Text.RegularExpressions;
 
 namespace Sanderling.Models {
     [Serializable]
@@ -20,16 +19,11 @@ namespace Sanderling.Models {
         }
 
         public string GetDestinationFile() {
-            return string.Format("{0}\\{1}.mp3", GetArtistDir(), fileName(Title));
+            return string.Format("{0}\\{1}.mp3", GetArtistDir(), Title.ToFileName());
         }
 
         public string GetArtistDir() {
-            return string.Format("{0}\\{1}", Config.LibraryRoot, fileName(Artist));
-        }
-
-        // a name from the service may hold characters that file names can't, separators among them
-        private static string fileName(string name) {
-            return Regex.Replace(name ?? string.Empty, "[\\\\/\\:\\*\\?<>\\\"|]", "_");
+            return string.Format("{0}\\{1}", Config.LibraryRoot, Artist.ToFileName());
         }
     }
 }
